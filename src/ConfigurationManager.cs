@@ -47,8 +47,6 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                     FrmMain.m_objLogFile.Debug(exx.Message);
                 }
 
-                // A failure here logs "Could not read Title" even though the key read is
-                // BrandName.
                 try
                 {
                     Brand = global::PrinoVex.UIFramework.Settings.GetSettingValue("BrandName");
@@ -56,7 +54,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                 catch (Exception exx)
                 {
                     FrmMain.m_objLogFile.Error("class ConfigurationManager , Fun : ReadConfigFile");
-                    FrmMain.m_objLogFile.Error("Could not read Title");
+                    FrmMain.m_objLogFile.Error("Could not read BrandName");
                     FrmMain.m_objLogFile.Debug(exx.Message);
                 }
 

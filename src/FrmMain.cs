@@ -143,6 +143,10 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
         {
             try
             {
+                // A row found before the window has its handle waits for it; until then
+                // InvokeRequired is false and the row could not be marshalled.
+                while (this.dataGridView.IsHandleCreated == false && Thread.CurrentThread.IsBackground)
+                    Thread.Sleep(10);
                 // When called from the worker thread, the call is marshalled to the UI thread,
                 // which adds the row.
                 if (this.dataGridView.InvokeRequired)
