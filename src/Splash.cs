@@ -17,5 +17,12 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
             this.BackColor = Color.White;
             this.ShowInTaskbar = false;
         }
+
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            // Under Mono, Update does not paint a window whose first expose is still queued.
+            Application.DoEvents();
+        }
     }
 }
