@@ -23,6 +23,7 @@ namespace ThunderbirdStoreLocator.Tests
     {
         private readonly UiThread m_objUiThread;
         private readonly string m_strRoot = Path.Combine(Path.GetTempPath(), "tsl-" + Guid.NewGuid().ToString("N"));
+        private readonly string m_strPath = Environment.GetEnvironmentVariable("PATH");
         private FrmMain m_objForm;
 
         public FrmMainTests(UiThread objUiThread)
@@ -33,6 +34,7 @@ namespace ThunderbirdStoreLocator.Tests
 
         public void Dispose()
         {
+            Environment.SetEnvironmentVariable("PATH", m_strPath);
             Directory.Delete(m_strRoot, true);
         }
 
@@ -57,6 +59,44 @@ namespace ThunderbirdStoreLocator.Tests
         private ToolStripItem Button(string strName)
         {
             return Find<ToolStrip>("toolStripBtn").Items[strName];
+        }
+
+        /// <summary>
+        /// Raises on the grid the events of a real click in the middle of a cell, in their order.
+        /// </summary>
+        private static void ClickCell(DataGridView objGrid, int iRow, int iColumn)
+        {
+            Rectangle objCell = objGrid.GetCellDisplayRectangle(iColumn, iRow, false);
+            MouseEventArgs objMouse = new MouseEventArgs(MouseButtons.Left, 1, objCell.X + objCell.Width / 2, objCell.Y + objCell.Height / 2, 0);
+            foreach (string strEvent in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                typeof(Control).GetMethod(strEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objGrid, new object[] { objMouse });
+            }
+        }
+
+        /// <summary>
+        /// Puts first on PATH a program of that name that writes its arguments to a file, whose
+        /// path it returns.
+        /// </summary>
+        private string FakeProgram(string strName)
+        {
+            string strBin = Path.Combine(m_strRoot, "bin"), strCalls = Path.Combine(m_strRoot, strName + ".calls");
+            Directory.CreateDirectory(strBin);
+            File.WriteAllText(Path.Combine(strBin, strName), "#!/bin/sh\nprintf '%s\\n' \"$*\" >> '" + strCalls + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(strBin, strName)).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", strBin + Path.PathSeparator + m_strPath);
+            return strCalls;
+        }
+
+        private static string[] WaitForLines(string strFile, int iCount)
+        {
+            Stopwatch objWatch = Stopwatch.StartNew();
+            while ((File.Exists(strFile) == false || File.ReadAllLines(strFile).Length < iCount) && objWatch.Elapsed.TotalSeconds < 10)
+            {
+                Thread.Sleep(50);
+            }
+            // The programs run side by side, so their lines come in any order.
+            return File.ReadAllLines(strFile).OrderBy(l => l, StringComparer.Ordinal).ToArray();
         }
 
         private DataGridView ShowAndScan()
@@ -138,26 +178,46 @@ namespace ThunderbirdStoreLocator.Tests
                 string strFile = Profiles + "\\p.default\\Mail\\a\\Inbox";
                 MakeFile("p.default/Mail/a/Inbox", 1);
                 DataGridView objGrid = ShowAndScan();
-                Rectangle objCell = objGrid.GetCellDisplayRectangle(0, 0, false);
-                MouseEventArgs objMouse = new MouseEventArgs(MouseButtons.Left, 1, objCell.X + objCell.Width / 2, objCell.Y + objCell.Height / 2, 0);
-                Action objClick = () =>
-                {
-                    // The events that a real click raises on the grid, in their order.
-                    foreach (string strEvent in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                    {
-                        typeof(Control).GetMethod(strEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objGrid, new object[] { objMouse });
-                    }
-                };
                 FieldInfo objList = typeof(FrmMain).GetField("m_strArrLst", BindingFlags.NonPublic | BindingFlags.Instance);
 
-                objClick();
+                ClickCell(objGrid, 0, 0);
                 Assert.Equal(true, objGrid.Rows[0].Cells[0].Value);
                 Assert.Equal(new[] { strFile }, ((ArrayList)objList.GetValue(m_objForm)).Cast<string>());
 
-                objClick();
+                ClickCell(objGrid, 0, 0);
                 Assert.Equal(false, objGrid.Rows[0].Cells[0].Value);
                 Assert.Empty((ArrayList)objList.GetValue(m_objForm));
             });
+        }
+
+        [Fact]
+        public void OpenLocation_LinkClickSelectsThePathInExplorer()
+        {
+            string strCalls = FakeProgram("explorer.exe");
+            MakeFile("p.default/Mail/a/Inbox", 1);
+            m_objUiThread.Run(() =>
+            {
+                DataGridView objGrid = ShowAndScan();
+                ClickCell(objGrid, 0, 2);
+                ClickCell(objGrid, 0, 3);
+            });
+
+            Assert.Equal(new[] { "/select, " + Profiles + "\\p.default", "/select, " + Profiles + "\\p.default\\Mail\\a\\Inbox" },
+                         WaitForLines(strCalls, 2));
+        }
+
+        [Fact]
+        public void SupportAndBuy_OpenTheirSettingsAddressesInInternetExplorer()
+        {
+            string strCalls = FakeProgram("IEXPLORE.EXE");
+            m_objUiThread.Run(() =>
+            {
+                ShowAndScan();
+                Button("toolStripBtn_Support").PerformClick();
+                Button("toolStripBtn_Buy").PerformClick();
+            });
+
+            Assert.Equal(new[] { "https://www.example.com/buy", "https://www.example.com/support" }, WaitForLines(strCalls, 2));
         }
 
         [Fact]
