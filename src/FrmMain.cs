@@ -223,6 +223,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
             string sSourceDir = string.Empty;
             string sPrevPath = string.Empty;
             string sTempPath = string.Empty;
+            bool blCopyFailed = false;
             try
             {
                 // Copying is limited to the full version; demo users only see the purchase notice.
@@ -242,6 +243,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                 if (DialogResult.OK == dlg.ShowDialog())
                 {
                     chooseFileDestDir = dlg.SelectedPath;
+                    dlg.Dispose();
                 }
                 else
                 {
@@ -259,16 +261,20 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                 toolStripBtn_Support.Enabled = false;
                 toolStripBtn_Help.Enabled = false;
 
-                foreach (string str in m_strArrLst)
+                // A click on Stop made before copying began is not taken for this copy.
+                m_blStopFlg = false;
+                // Ticking a file while copying runs changes the list, so the loop walks a copy.
+                foreach (string str in m_strArrLst.ToArray())
                 {
                     try
                     {
-                        // Stop clears the flag and updates the status, but the loop keeps going.
+                        // Handles a click on Stop before each file; Stop ends the copying.
+                        Application.DoEvents();
                         if (m_blStopFlg == true)
                         {
-                            m_blStopFlg = false;
                             label_Status.Text = "Copying stopped";
                             pictureBox_Prg.Visible = false;
+                            break;
                         }
                         label_Status.Text = "Copying " + str;
                         // The destination keeps the file's parent folder name, e.g.
@@ -289,12 +295,16 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                     }
                     catch (Exception exx)
                     {
+                        blCopyFailed = true;
                         m_objLogFile.Error(" Class : FrmMain , Fun : toolStripBtn_Copy_Click");
                         m_objLogFile.Error(exx.Message);
                         m_objLogFile.Error(exx.StackTrace);
                     }
                 }
-            label_Status.Text = "Copying finished";
+            if (m_blStopFlg == false)
+            {
+                label_Status.Text = "Copying finished";
+            }
             pictureBox_Prg.Visible = false;
             toolStripBtn_Stop.Enabled = false;
             toolStripBtn_ExportAsCSV.Enabled = true;
@@ -303,8 +313,18 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
             toolStripBtn_Exit.Enabled = true;
             toolStripBtn_Support.Enabled = true;
             toolStripBtn_Help.Enabled = true;
-            Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title,
+            // A file that failed is reported even after Stop; a stopped copy is not reported as
+            // complete.
+            if (blCopyFailed)
+            {
+                Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title,
+                                                        Messages.COPY_FAILED, Choice.OK, IconType.INFORMATION);
+            }
+            else if (m_blStopFlg == false)
+            {
+                Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title,
                                                         Messages.COPY_COMPLETE, Choice.OK, IconType.INFORMATION);
+            }
             }
             catch (Exception exx)
             {
@@ -398,7 +418,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                         dtCSV.Rows.Add(singleArr);
                     }
                     Util.CreateCSVFile(dtCSV, strPath, true);
-                    label_Status.Text = "Saving csv file";
+                    label_Status.Text = "Ready";
                     pictureBox_Prg.Visible = false;
                     Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title,
                                                         Messages.SAVE_AS_CSV_SUCCESSFULL, Choice.OK, IconType.INFORMATION);
