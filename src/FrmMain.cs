@@ -315,15 +315,10 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
             toolStripBtn_Help.Enabled = true;
             // A file that failed is reported even after Stop; a stopped copy is not reported as
             // complete.
-            if (blCopyFailed)
+            if (blCopyFailed || m_blStopFlg == false)
             {
                 Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title,
-                                                        Messages.COPY_FAILED, Choice.OK, IconType.INFORMATION);
-            }
-            else if (m_blStopFlg == false)
-            {
-                Util.ShowAlert(ConfigurationManager.Brand, ConfigurationManager.Title,
-                                                        Messages.COPY_COMPLETE, Choice.OK, IconType.INFORMATION);
+                                                        blCopyFailed ? Messages.COPY_FAILED : Messages.COPY_COMPLETE, Choice.OK, IconType.INFORMATION);
             }
             }
             catch (Exception exx)
