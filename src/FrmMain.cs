@@ -220,8 +220,8 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
         private void toolStripBtn_Copy_Click(object sender, EventArgs e)
         {
             string chooseFileDestDir = string.Empty;
-            string sSourceDir = string.Empty;
-            string sPrevPath = string.Empty;
+            string sDestPath = string.Empty;
+            string sParentDir = string.Empty;
             string sTempPath = string.Empty;
             bool blCopyFailed = false;
             try
@@ -279,18 +279,17 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                         label_Status.Text = "Copying " + str;
                         // The destination keeps the file's parent folder name, e.g.
                         // C:\P\abc.default\x.msf copied to D:\Out gives D:\Out\abc.default\x.msf.
-                        sTempPath = str;
-                        sTempPath = sTempPath.Remove(sTempPath.LastIndexOf('\\'));
-                        sPrevPath = sTempPath.Substring(sTempPath.LastIndexOf('\\'));
-                        sSourceDir = chooseFileDestDir + sPrevPath;
-                        if (!Directory.Exists(sSourceDir))
+                        sTempPath = str.Remove(str.LastIndexOf('\\'));
+                        sParentDir = sTempPath.Substring(sTempPath.LastIndexOf('\\'));
+                        sDestPath = chooseFileDestDir + sParentDir;
+                        if (!Directory.Exists(sDestPath))
                         {
-                            Directory.CreateDirectory(sSourceDir);
+                            Directory.CreateDirectory(sDestPath);
                         }
                         // Adds the file name with its leading backslash onto the destination
                         // folder.
-                        sSourceDir += str.Substring(str.LastIndexOf("\\"));
-                        m_objThunderbirdEngine.Copy(str, sSourceDir);
+                        sDestPath += str.Substring(str.LastIndexOf("\\"));
+                        m_objThunderbirdEngine.Copy(str, sDestPath);
 
                     }
                     catch (Exception exx)
