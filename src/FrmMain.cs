@@ -92,7 +92,6 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                 obj_splash.Update();
                 Thread.Sleep(2000);
                 obj_splash.Close();
-                obj_splash = null;
             }
             catch (Exception ex)
             {
@@ -172,7 +171,6 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
 
         private void dataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            ProcessStartInfo CopyProcess = new ProcessStartInfo();
             DataGridView dgv = null;
             try
             {
