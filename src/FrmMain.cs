@@ -137,7 +137,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
             }
         }
 
-        private delegate void f_objUpdtGrdVDel(EntryFoundArgs e);
+        private delegate void UpdateGridViewDelegate(EntryFoundArgs e);
         private void UpdateGridViewEvent(EntryFoundArgs e)
         {
             try
@@ -150,7 +150,7 @@ namespace TORTEZA.PrinoVex.Recovery.ThunderbirdStoreLocator.UI
                 // which adds the row.
                 if (this.dataGridView.InvokeRequired)
                 {
-                    f_objUpdtGrdVDel objDelegate = new f_objUpdtGrdVDel(UpdateGridViewEvent);
+                    UpdateGridViewDelegate objDelegate = new UpdateGridViewDelegate(UpdateGridViewEvent);
                     this.dataGridView.Invoke(objDelegate, new object[] { e });
                 }
                 // After Invoke returns, the worker-thread call stops here so the row is not added
